@@ -1,6 +1,5 @@
 using System;
 using FirebirdSql.Data.FirebirdClient;
-using WELRERIA.DAO;
 using System.Collections.Generic;
 using System.Text;
 

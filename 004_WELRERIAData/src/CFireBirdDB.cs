@@ -114,7 +114,7 @@ namespace WELRERIA.Data
 		{
 			get
 			{
-				return Directory + @"\" + BaseName;
+				return System.IO.Path.Combine(Directory, BaseName);
 			}
 		}
 

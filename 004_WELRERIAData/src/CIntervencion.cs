@@ -1,5 +1,4 @@
 using System;
-using WELRERIA.DAO;
 
 namespace WELRERIA.Data
 {

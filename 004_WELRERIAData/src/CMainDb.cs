@@ -26,7 +26,7 @@ namespace WELRERIA.Data
         private void CreateBase()
         {
 
-            FbConnection.CreateDatabase(CFireBirdDB.Instance.BuildConnectionString(), true);
+            FbConnection.CreateDatabase(CFireBirdDB.Instance.BuildConnectionString(), overwrite: true);
 
         }
 

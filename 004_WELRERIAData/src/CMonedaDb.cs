@@ -1,5 +1,4 @@
 using FirebirdSql.Data.FirebirdClient;
-using WELRERIA.DAO;
 
 namespace WELRERIA.Data
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data.SqlServerCe;
 using System.Text;
 using System.Windows.Forms;
 using System.Globalization;

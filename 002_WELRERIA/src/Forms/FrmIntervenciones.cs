@@ -21,7 +21,6 @@ namespace WELRERIA.Forms
         /// <summary> 
         /// Required designer variable.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
         private void MsgDialog()
         {
 
