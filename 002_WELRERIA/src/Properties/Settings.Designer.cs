@@ -71,5 +71,15 @@ namespace WELRERIA.Properties {
                 return ((string)(this["WELRERIA_Autenticacion_servicioautenticacion"]));
             }
         }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://services.example/wsaaserver/Server?wsdl")]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        public string WELRERIA_wsaa_LoginCms {
+            get {
+                return ((string)(this["WELRERIA_wsaa_LoginCms"]));
+            }
+        }
     }
 }

@@ -186,11 +186,11 @@ namespace WELRERIA.Utilities
         if (null != config && null != config.CertificateKey && !config.CertificateKey.Equals(string.Empty) && null != config.CertificateStorePath && !config.CertificateStorePath.Equals(string.Empty))
         {
             CurrentTicket = LoginTicketFactory.getInstance()
-                .setDuration((long)1000000000000000)
+                .setDuration((long)43200000)
                 .setDestination("C=xx, O=organizacion, OU=unidad, CN=wsaa")
                 .setCertificateStorePath(config.CertificateStorePath)
                 .setAutoGenerateUniqueID()
-                .setServiceURL("https://services.example/wsaaserver/Server?wsdl")
+                .setServiceURL(global::WELRERIA.Properties.Settings.Default.WELRERIA_wsaa_LoginCms)
                 .setCertificateKey(config.CertificateKey)
                 .setServiceName("serviciostemp")
                 .setSSLCertificateStore(null)
