@@ -21,18 +21,18 @@ namespace WELRERIA.Referencia {
             this.Url = global::WELRERIA.Properties.Settings.Default.WELRERIA_Referencia_servicioreferencia;
         }
         
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://session.ws.welreria.sofia.sif.com.py/", ResponseNamespace="http://session.ws.welreria.sofia.sif.com.py/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
-        [return: System.Xml.Serialization.XmlElementAttribute("return")]
-        public string[] getTablasModificadas(System.DateTime arg0, sesion arg1) {
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://session.ws.welreria.sofia.sif.com.py/", ResponseNamespace="http://session.ws.welreria.sofia.sif.com.py/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string[] getTablasModificadas([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] System.DateTime arg0, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] sesion arg1) {
             object[] results = this.Invoke("getTablasModificadas", new object[] {
                         arg0,
                         arg1});
             return ((string[])(results[0]));
         }
         
-        [System.Web.Services.Protocols.SoapRpcMethodAttribute("", RequestNamespace="http://session.ws.welreria.sofia.sif.com.py/", ResponseNamespace="http://session.ws.welreria.sofia.sif.com.py/", Use=System.Web.Services.Description.SoapBindingUse.Literal)]
-        [return: System.Xml.Serialization.XmlElementAttribute("return")]
-        public field[] getTabla(string arg0, sesion arg1) {
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://session.ws.welreria.sofia.sif.com.py/", ResponseNamespace="http://session.ws.welreria.sofia.sif.com.py/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public field[] getTabla([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string arg0, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] sesion arg1) {
             object[] results = this.Invoke("getTabla", new object[] {
                         arg0,
                         arg1});
