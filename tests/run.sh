@@ -1,8 +1,12 @@
 #!/usr/bin/env bash
-# Builds everything and runs the tests under Mono, in a virtual display.
+# Builds everything, starts the stand-in server (stubs/) and runs the tests under Mono, in a virtual display.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build WELRERIA.sln -nologo -v q
+mono stubs/bin/Debug/net48/WELRERIA.Stubs.exe > tests/bin/Debug/net48/stubs.log 2>&1 &
+STUBS=$!
+trap 'kill $STUBS 2>/dev/null || true' EXIT
+for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/8470) 2>/dev/null && break; sleep 0.2; done
 cd tests/bin/Debug/net48
 rm -rf testdb && mkdir testdb
 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe Tests.dll
