@@ -1,7 +1,7 @@
 // Replacement for the intervention service (serviciostemp): keeps in memory the interventions it
 // receives (as the XML elements received), with registration date and state, and answers every
 // operation of the program's proxy. Codes: "0" done, "10" unknown id or not allowed in its state,
-// "20" intervention without customs office or bill of lading, "60" unknown or expired session.
+// "60" unknown or expired session.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,11 +38,8 @@ namespace WELRERIA.Stubs
             switch (op)
             {
                 case "agregarIntervencion":
-                    XElement data = Program.Child(call, "arg0");
-                    if (string.IsNullOrEmpty(Program.Text(data, "aduDestino")) || string.IsNullOrEmpty(Program.Text(data, "nroConocimiento")))
-                        return Reply(op, "20", "Faltan la aduana de destino o el número de conocimiento");
                     id = DateTime.Now.Year + (++last).ToString("D6");
-                    Interventions[id] = new Stored { Data = Copy(data), Registered = DateTime.Now };
+                    Interventions[id] = new Stored { Data = Copy(Program.Child(call, "arg0")), Registered = DateTime.Now };
                     return new XElement("return", new XElement("idIntervencion", id), Recibo("0", "Intervención " + id + " registrada"));
                 case "modificarIntervencion":
                     if (s.State != "registrada")
