@@ -13,7 +13,7 @@ namespace WELRERIA.Forms
         public FrmMenuPrincipal(string user)
         {
             InitializeComponent();
-            Text = Text + " [" + user + "]";
+            usuarioTSSLabel.Text = "Usuario: " + user;
         }
 
         private void FrmMenuPrincipal_Load(object sender, EventArgs e)

@@ -20,8 +20,15 @@ namespace WELRERIA.Forms
 
 		private void btnAceptar_Click(object sender, EventArgs e)
 		{
-			// The button's DialogResult (OK) closes the dialog after this.
 			((FrmSelIntervenciones)Owner).MotivoAnulacion = txtBMotivo.Text;
+			DialogResult = DialogResult.OK;
+		}
+
+		private void FrmMotivoAnul_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			// The caller never disposes this dialog; under Mono its finalizer would detach it from
+			// the owner on the finalizer thread and may fail there once the owner is gone.
+			Owner = null;
 		}
 
 		#region Windows Form Designer generated code
@@ -51,7 +58,6 @@ namespace WELRERIA.Forms
 			// 
 			// btnAceptar
 			// 
-			this.btnAceptar.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnAceptar.Location = new System.Drawing.Point(209, 68);
 			this.btnAceptar.Name = "btnAceptar";
 			this.btnAceptar.Size = new System.Drawing.Size(83, 23);
@@ -88,6 +94,7 @@ namespace WELRERIA.Forms
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Anulación de Intervenciones";
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmMotivoAnul_FormClosed);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
