@@ -9,4 +9,8 @@ trap 'kill $STUBS 2>/dev/null || true' EXIT
 for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/8470) 2>/dev/null && break; sleep 0.2; done
 cd tests/bin/Debug/net48
 rm -rf testdb && mkdir testdb
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe Tests.dll
+# The tests run in the runner's own application domain, with the tests' settings as its config file:
+# under Mono, a SOAP call made in a second domain leaves that domain reading its settings empty.
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/{xunit.console.exe,*.dll} .
+cp Tests.dll.config xunit.console.exe.config
+xvfb-run -a mono xunit.console.exe Tests.dll -noshadow -appdomains denied
