@@ -32,62 +32,71 @@ namespace Tests
         [Fact]
         public void FieldAttributesGiveRequiredAndEnabled()
         {
-            Attributes("NROCONOCIMIENTO", "INTERVENCION", "OBLI",
-                       "BUQUE", "INTERVENCION", "VOPC",
-                       "ADUDESTINO", "INTERVENCION", "PROH");
-            Panel root = new Panel();
-            TbWel nro = Named<TbWel>(Named<GroupBox>(root, "gBDatos"), "DGTTtxtBNroConocimiento");
-            TbWel buque = Named<TbWel>(root, "DGTTtxtBBuque");
-            buque.Required = true;
-            CbWel aduana = Named<CbWel>(root, "DGTTcbAduDestino");
-            aduana.Items.Add("Asuncion");
-            aduana.SelectedIndex = 0;
+            Ui.Run(() =>
+            {
+                Attributes("NROCONOCIMIENTO", "INTERVENCION", "OBLI",
+                           "BUQUE", "INTERVENCION", "VOPC",
+                           "ADUDESTINO", "INTERVENCION", "PROH");
+                Panel root = new Panel();
+                TbWel nro = Named<TbWel>(Named<GroupBox>(root, "gBDatos"), "DGTTtxtBNroConocimiento");
+                TbWel buque = Named<TbWel>(root, "DGTTtxtBBuque");
+                buque.Required = true;
+                CbWel aduana = Named<CbWel>(root, "DGTTcbAduDestino");
+                aduana.Items.Add("Asuncion");
+                aduana.SelectedIndex = 0;
 
-            new InterventionRequiredSetter("D", "1").SetRequiredFields(root.Controls, "I");
+                new InterventionRequiredSetter("D", "1").SetRequiredFields(root.Controls, "I");
 
-            Assert.True(nro.Required && nro.Enabled);
-            Assert.True(!buque.Required && buque.Enabled);
-            Assert.False(aduana.Required || aduana.Enabled);
-            Assert.Equal(-1, aduana.SelectedIndex);
+                Assert.True(nro.Required && nro.Enabled);
+                Assert.True(!buque.Required && buque.Enabled);
+                Assert.False(aduana.Required || aduana.Enabled);
+                Assert.Equal(-1, aduana.SelectedIndex);
+            });
         }
 
         [Fact]
         public void TabAttributeDecidesForItsGridAndProhLocksTheWholeTab()
         {
-            Attributes("CONTENEDORES", "INTERVENCION", "OBLI",
-                       "NUMERO", "CONTENEDORES", "VOPC",
-                       "FACTURAS", "INTERVENCION", "PROH",
-                       "NUMERO", "FACTURAS", "OBLI");
-            TabControl tabs = new TabControl();
-            TabPage containers = Named<TabPage>(tabs, "tPDatosDeContenedores");
-            TbWel number = Named<TbWel>(containers, "CONtxtBNumero");
-            DgvWel grid = Named<DgvWel>(containers, "CONdgvContenedores");
-            TbWel invoice = Named<TbWel>(Named<TabPage>(tabs, "tPDatosDeFactura"), "FactxtBNumero");
+            Ui.Run(() =>
+            {
+                Attributes("CONTENEDORES", "INTERVENCION", "OBLI",
+                           "NUMERO", "CONTENEDORES", "VOPC",
+                           "FACTURAS", "INTERVENCION", "PROH",
+                           "NUMERO", "FACTURAS", "OBLI");
+                TabControl tabs = new TabControl();
+                TabPage containers = Named<TabPage>(tabs, "tPDatosDeContenedores");
+                TbWel number = Named<TbWel>(containers, "CONtxtBNumero");
+                DgvWel grid = Named<DgvWel>(containers, "CONdgvContenedores");
+                TbWel invoice = Named<TbWel>(Named<TabPage>(tabs, "tPDatosDeFactura"), "FactxtBNumero");
 
-            new InterventionRequiredSetter("D", "1").SetRequiredFields(tabs.Controls, "E");
+                new InterventionRequiredSetter("D", "1").SetRequiredFields(tabs.Controls, "E");
 
-            Assert.True(grid.Required);
-            Assert.True(!number.Required && number.Enabled);
-            Assert.False(invoice.Required || invoice.Enabled);
+                Assert.True(grid.Required);
+                Assert.True(!number.Required && number.Enabled);
+                Assert.False(invoice.Required || invoice.Enabled);
+            });
         }
 
         [Fact]
         public void ModeCLocksEveryInputButTheCancelButton()
         {
-            Panel root = new Panel();
-            GroupBox group = Named<GroupBox>(root, "gBDatos");
-            TbWel text = Named<TbWel>(group, "DGTTtxtBBuque");
-            text.Required = true;
-            CbWel combo = Named<CbWel>(group, "DGTTcbAduDestino");
-            Button insert = Named<Button>(root, "DGTTbtnInsertar");
-            Button cancel = Named<Button>(root, "DGTTbtnCancelarDatos");
+            Ui.Run(() =>
+            {
+                Panel root = new Panel();
+                GroupBox group = Named<GroupBox>(root, "gBDatos");
+                TbWel text = Named<TbWel>(group, "DGTTtxtBBuque");
+                text.Required = true;
+                CbWel combo = Named<CbWel>(group, "DGTTcbAduDestino");
+                Button insert = Named<Button>(root, "DGTTbtnInsertar");
+                Button cancel = Named<Button>(root, "DGTTbtnCancelarDatos");
 
-            new InterventionRequiredSetter("D", "1").SetRequiredFields(root.Controls, "C");
+                new InterventionRequiredSetter("D", "1").SetRequiredFields(root.Controls, "C");
 
-            Assert.False(text.Required || text.Enabled);
-            Assert.False(combo.Enabled);
-            Assert.False(insert.Enabled);
-            Assert.True(cancel.Enabled);
+                Assert.False(text.Required || text.Enabled);
+                Assert.False(combo.Enabled);
+                Assert.False(insert.Enabled);
+                Assert.True(cancel.Enabled);
+            });
         }
 
         private class CheckedForm : WELRERIA.Controls.FrmMain
@@ -98,46 +107,52 @@ namespace Tests
         [Fact]
         public void ValidateControlsMarksEmptyRequiredFieldsAndPassesFilledOnes()
         {
-            using (CheckedForm form = new CheckedForm())
+            Ui.Run(() =>
             {
-                Panel panel = Named<Panel>(form, "panel");
-                TbWel text = Named<TbWel>(panel, "text");
-                CbWel combo = Named<CbWel>(panel, "combo");
-                DgvWel grid = Named<DgvWel>(form, "grid");
-                TbWel optional = Named<TbWel>(form, "optional");
-                text.Required = combo.Required = grid.Required = true;
-                combo.Items.AddRange(new object[] { "A", "B" });
-                grid.AllowUserToAddRows = false;
-                grid.Columns.Add("c", "c");
+                using (CheckedForm form = new CheckedForm())
+                {
+                    Panel panel = Named<Panel>(form, "panel");
+                    TbWel text = Named<TbWel>(panel, "text");
+                    CbWel combo = Named<CbWel>(panel, "combo");
+                    DgvWel grid = Named<DgvWel>(form, "grid");
+                    TbWel optional = Named<TbWel>(form, "optional");
+                    text.Required = combo.Required = grid.Required = true;
+                    combo.Items.AddRange(new object[] { "A", "B" });
+                    grid.AllowUserToAddRows = false;
+                    grid.Columns.Add("c", "c");
 
-                Assert.False(form.Check(false));
-                Assert.Equal("Campo requerido", form.ErrorProvider.GetError(text));
-                Assert.Equal("Campo requerido", form.ErrorProvider.GetError(combo));
-                Assert.Equal("Campo requerido", form.ErrorProvider.GetError(grid));
-                Assert.Equal("", form.ErrorProvider.GetError(optional));
+                    Assert.False(form.Check(false));
+                    Assert.Equal("Campo requerido", form.ErrorProvider.GetError(text));
+                    Assert.Equal("Campo requerido", form.ErrorProvider.GetError(combo));
+                    Assert.Equal("Campo requerido", form.ErrorProvider.GetError(grid));
+                    Assert.Equal("", form.ErrorProvider.GetError(optional));
 
-                text.Text = "x";
-                combo.SelectedIndex = 1;
-                grid.Rows.Add("r");
-                Assert.True(form.Check(false));
-                Assert.Equal("", form.ErrorProvider.GetError(text));
-                Assert.Equal("", form.ErrorProvider.GetError(combo));
-                Assert.Equal("", form.ErrorProvider.GetError(grid));
-            }
+                    text.Text = "x";
+                    combo.SelectedIndex = 1;
+                    grid.Rows.Add("r");
+                    Assert.True(form.Check(false));
+                    Assert.Equal("", form.ErrorProvider.GetError(text));
+                    Assert.Equal("", form.ErrorProvider.GetError(combo));
+                    Assert.Equal("", form.ErrorProvider.GetError(grid));
+                }
+            });
         }
 
         [Fact]
         public void ValidateControlsChecksDetailFieldsOnlyInTheParentPass()
         {
-            using (CheckedForm form = new CheckedForm())
+            Ui.Run(() =>
             {
-                TbWel detail = Named<TbWel>(form, "CONtxtBNumero");
-                detail.Required = detail.HasParent = true;
+                using (CheckedForm form = new CheckedForm())
+                {
+                    TbWel detail = Named<TbWel>(form, "CONtxtBNumero");
+                    detail.Required = detail.HasParent = true;
 
-                Assert.True(form.Check(false));
-                Assert.False(form.Check(true));
-                Assert.Equal("Campo requerido", form.ErrorProvider.GetError(detail));
-            }
+                    Assert.True(form.Check(false));
+                    Assert.False(form.Check(true));
+                    Assert.Equal("Campo requerido", form.ErrorProvider.GetError(detail));
+                }
+            });
         }
     }
 }
