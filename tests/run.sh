@@ -13,4 +13,8 @@ rm -rf testdb && mkdir testdb
 # under Mono, a SOAP call made in a second domain leaves that domain reading its settings empty.
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/{xunit.console.exe,*.dll} .
 cp Tests.dll.config xunit.console.exe.config
-xvfb-run -a mono xunit.console.exe Tests.dll -noshadow -appdomains denied
+set +e
+xvfb-run -a mono xunit.console.exe Tests.dll -noshadow -appdomains denied | tee runner.log
+rc=${PIPESTATUS[0]}
+awk '/Tests  Total:/ { gsub(",", ""); print $3 - $5 - $7 - $9 " passed, " $5 + $7 " failed, " $9 " skipped" }' runner.log
+exit $rc
