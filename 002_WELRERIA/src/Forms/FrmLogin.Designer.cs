@@ -100,7 +100,6 @@ namespace WELRERIA.Forms
             this.btnProxy.TabIndex = 19;
             this.btnProxy.Text = "Proxy >>";
             this.btnProxy.UseVisualStyleBackColor = true;
-            this.btnProxy.Visible = false;
             this.btnProxy.Click += new System.EventHandler(this.btnProxy_Click);
             // 
             // grbLogin
