@@ -131,8 +131,9 @@ namespace WELRERIA.Forms
                     }
                 }
 
-                // This is reached only after the first call or its single retry reported "0".
-                foreach (intervencionID interv in reciboInterv.intervenciones)
+                // This is reached only after the first call or its single retry reported "0". A
+                // range without interventions comes back as no list at all: the grid stays empty.
+                foreach (intervencionID interv in reciboInterv.intervenciones ?? new intervencionID[0])
                     addRemoteInterventionToDataTable(interv);
             }
             catch (SoapException exRktSoap)
