@@ -127,6 +127,9 @@ namespace Tests
         [Fact]
         public void EditStoresTheChangeLocallyAsModified()
         {
+            // The sign-in downloads every reference table again, ATRIBUTO among them (other tests change it).
+            TestDb.Ready();
+            new CFechaActTablasDb().Delete();
             Ui.Run(() =>
             {
                 string[] ids;
