@@ -52,13 +52,11 @@ namespace Tests
             return Ui.Get<DataGridView>(form, "CIdgvIntervenciones");
         }
 
-        /// <summary>Selects the grid rows of those ids, as a click on their row headers does.</summary>
+        /// <summary>Selects the grid rows of those ids as clicks on their row headers do under Mono: the current row stays where it was.</summary>
         static void Select(FrmSelIntervenciones form, params string[] ids)
         {
-            DataGridView grid = Grid(form);
-            DataGridViewRow[] rows = grid.Rows.Cast<DataGridViewRow>().Where(r => ids.Contains(r.Cells[1].Value)).ToArray();
-            grid.CurrentCell = rows[0].Cells[1];
-            foreach (DataGridViewRow row in rows) row.Selected = true;
+            foreach (DataGridViewRow row in Grid(form).Rows)
+                row.Selected = ids.Contains(row.Cells[1].Value);
         }
 
         static string[] GridIds(FrmSelIntervenciones form)

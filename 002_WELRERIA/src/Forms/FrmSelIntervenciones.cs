@@ -203,9 +203,10 @@ namespace WELRERIA.Forms
             if (CIdgvIntervenciones.SelectedRows.Count > 0)
             {
                 // Cells[1] is the IdIntervencion column, the second in the grid's column order.
-                // CurrentRow is used, so with several rows selected only the current one is
-                // opened. This form closes after handing over.
-                FrmIntervenciones intervenciones = new FrmIntervenciones("M", 0, CIdgvIntervenciones.CurrentRow.Cells[1].Value.ToString());
+                // With several rows selected only one is opened. The selected row is read, not
+                // CurrentRow: under Mono a click on a row header selects the row without making it
+                // current. This form closes after handing over.
+                FrmIntervenciones intervenciones = new FrmIntervenciones("M", 0, CIdgvIntervenciones.SelectedRows[0].Cells[1].Value.ToString());
                 intervenciones.MdiParent = MdiParent;
                 intervenciones.Show();
                 Close();
@@ -217,7 +218,7 @@ namespace WELRERIA.Forms
             if (CIdgvIntervenciones.SelectedRows.Count > 0)
             {
                 // Same lookup as editing, but this form stays open.
-                FrmIntervenciones intervenciones = new FrmIntervenciones("C", 0, CIdgvIntervenciones.CurrentRow.Cells[1].Value.ToString());
+                FrmIntervenciones intervenciones = new FrmIntervenciones("C", 0, CIdgvIntervenciones.SelectedRows[0].Cells[1].Value.ToString());
                 intervenciones.MdiParent = MdiParent;
                 intervenciones.Show();                
             }
