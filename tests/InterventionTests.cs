@@ -12,7 +12,20 @@ namespace Tests
     /// <summary>Drives the intervention windows as the main menu opens them.</summary>
     internal static class Interv
     {
-        /// <summary>Signs in as delegado, with the reference tables of stubs/tablas.xml.</summary>
+        /// <summary>
+        /// Runs body on the UI thread after signing in as delegado, with the reference tables of
+        /// stubs/tablas.xml; then closes the menu's windows and the menu, even when body fails.
+        /// </summary>
+        public static void Run(System.Action<FrmMenuPrincipal> body)
+        {
+            Ui.Run(() =>
+            {
+                FrmMenuPrincipal menu = SignIn();
+                try { body(menu); }
+                finally { Close(menu); }
+            });
+        }
+
         public static FrmMenuPrincipal SignIn()
         {
             Ui.StoreSecuritySettings();
@@ -106,9 +119,8 @@ namespace Tests
         [Fact]
         public void MenuOpensEachWindowOnceAndAgainAfterItCloses()
         {
-            Ui.Run(() =>
+            Interv.Run(menu =>
             {
-                FrmMenuPrincipal menu = Interv.SignIn();
                 foreach (string item in new[] { "cargarIntervTSMItem", "intervLocalesTSMItem", "consultarIntervTSMItem" })
                 {
                     ToolStripMenuItem mi = Ui.Get<ToolStripMenuItem>(menu, item);
@@ -122,16 +134,14 @@ namespace Tests
                     Assert.Single(menu.MdiChildren);
                     menu.MdiChildren[0].Close();
                 }
-                menu.Close();
             });
         }
 
         [Fact]
         public void NewInterventionIsCheckedAndStoredLocallyWithStateP()
         {
-            Ui.Run(() =>
+            Interv.Run(menu =>
             {
-                FrmMenuPrincipal menu = Interv.SignIn();
                 FrmIntervenciones f = Interv.Open<FrmIntervenciones>(menu, "cargarIntervTSMItem");
                 Assert.Equal(3, Ui.Get<Cb>(f, "DGTTcbAduDestino").Items.Count);
                 Assert.Equal(3, Ui.Get<Cb>(f, "LMcbTipoEmbalaje").Items.Count);
@@ -160,7 +170,77 @@ namespace Tests
                 Interv.Set(f, "DGTTcbMedioTransp", "2");
                 Assert.True(Ui.Get<Cb>(f, "DGTTcbCiaAerea").Required && Ui.Get<Cb>(f, "DGTTcbCiaAerea").Enabled);
                 Assert.False(Ui.Get<Tb>(f, "DGTTtxtBBuque").Enabled || Ui.Get<Tb>(f, "CONtxtBNumero").Enabled);
-                Interv.Close(menu);
+            });
+        }
+
+        [Fact]
+        public void InsertarChecksContainersAgainstTheGoodsLinesAndTransportMode()
+        {
+            Interv.Run(menu =>
+            {
+                FrmIntervenciones f = Interv.Open<FrmIntervenciones>(menu, "cargarIntervTSMItem");
+                System.Func<string> insert = () => { Ui.Click(f, "DGTTbtnInsertar"); return Ui.Messages.Last(); };
+                const string required = "Existen datos requeridos que deben ser llenados";
+
+                // Water (8): containers need a "BULTOS" (99) line, and a container line (05) is refused.
+                Interv.Set(f, "DGTTcbMedioTransp", "8");
+                Interv.Line(f, "32", "3", "3");
+                Interv.Container(f, "ABCU1111111");
+                Assert.Contains("tipo de embalaje \"BULTOS\"\npara poder declarar contenedores", insert());
+                Interv.Line(f, "99", "5", "50");
+                Assert.Equal(required, insert());
+                Interv.Line(f, "05", "1", "10");
+                Assert.Contains("contenedor para el medio de transporte Acuático", insert());
+
+                // Land (4): as many containers as the container line's total packages.
+                Interv.Set(f, "DGTTcbMedioTransp", "4");
+                Interv.Line(f, "05", "2", "10");
+                Interv.Container(f, "ABCU1111111");
+                Assert.Contains("La cantidad de contenedores declarados no coincide", insert());
+                Interv.Container(f, "ABCU2222222");
+                Assert.Equal(required, insert());
+
+                // Without the container line, the containers must go.
+                Interv.Tab(f, "tPDatosDeLineaMercaderia");
+                DataGridView lines = Ui.Get<DataGridView>(f, "LMdgvLineaMercaderias");
+                lines.CurrentCell = lines.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Ui.Click(f, "LMbtnBorrar");
+                Assert.Equal(0, lines.Rows.Count);
+                Assert.Contains("No existe línea de mercadería con tipo de embalaje contenedor", insert());
+            });
+        }
+
+        [Fact]
+        public void GoodsLinesAreCheckedBeforeTheyAreAdded()
+        {
+            Interv.Run(menu =>
+            {
+                FrmIntervenciones f = Interv.Open<FrmIntervenciones>(menu, "cargarIntervTSMItem");
+                Interv.Set(f, "DGTTcbMedioTransp", "4");
+                Interv.Tab(f, "tPDatosDeLineaMercaderia");
+                Ui.Click(f, "LMbtnInsert");
+                Assert.Equal("Existen campos requeridos que deben ser llenados", Ui.Messages.Last());
+                Interv.Line(f, "99", "0", "0");
+                Assert.Contains("debe ser mayor a cero", Ui.Messages.Last());
+
+                // Split shipment: the partial values are typed and must stay below the totals.
+                Ui.Get<CheckBox>(f, "DGTTchkBFraccionado").Checked = true;
+                Interv.Type(f, "LMtxtBCantTotBultos", "5", "LMtxtBCantParBultos", "5", "LMtxtBPesoTotBultos", "10", "LMtxtBPesoParBultos", "4");
+                Ui.Click(f, "LMbtnInsert");
+                Assert.Contains("debe ser menor a", Ui.Messages.Last());
+                Interv.Type(f, "LMtxtBCantParBultos", "2");
+                Ui.Click(f, "LMbtnInsert");
+                Assert.Equal(1, Interv.Rows(f, "LMdgvLineaMercaderias"));
+
+                // Bulk (32): total packages equal to total weight; one line per packaging type.
+                Interv.Set(f, "LMcbTipoEmbalaje", "32");
+                Interv.Type(f, "LMtxtBNatMerc", "GRANOS", "LMtxtBCantTotBultos", "3", "LMtxtBCantParBultos", "1", "LMtxtBPesoTotBultos", "4", "LMtxtBPesoParBultos", "1");
+                Ui.Click(f, "LMbtnInsert");
+                Assert.Contains("Para el tipo de embalaje \"GRANEL\"", Ui.Messages.Last());
+                Interv.Set(f, "LMcbTipoEmbalaje", "99");
+                Ui.Click(f, "LMbtnInsert");
+                Assert.StartsWith("Ya existe una línea con el tipo de embalaje seleccionado", Ui.Messages.Last());
+                Assert.Equal(1, Interv.Rows(f, "LMdgvLineaMercaderias"));
             });
         }
     }

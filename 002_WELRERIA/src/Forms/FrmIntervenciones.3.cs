@@ -87,8 +87,9 @@ namespace WELRERIA.Forms
 
         private void CONbntBorrar_Click(object sender, EventArgs e)
         {
-            // This removes the grid row that is current at the moment of the click.
-            CONdgvContenedores.Rows.Remove(CONdgvContenedores.CurrentRow);
+            // This removes the grid row that is current at the moment of the click, from its data
+            // table (under Mono, Rows.Remove on a bound grid leaves the row in the table).
+            ((System.Data.DataRowView)CONdgvContenedores.CurrentRow.DataBoundItem).Delete();
         }
         #endregion Contenedores
 
@@ -187,7 +188,7 @@ namespace WELRERIA.Forms
             // Exceptions are ignored here, for example when no row is current.
             try
             {
-                LMdgvLineaMercaderias.Rows.Remove(LMdgvLineaMercaderias.CurrentRow);
+                ((System.Data.DataRowView)LMdgvLineaMercaderias.CurrentRow.DataBoundItem).Delete();
             }
             catch (System.Exception)
             {}
@@ -399,7 +400,7 @@ namespace WELRERIA.Forms
 
         private void FacbtnBorrar_Click(object sender, EventArgs e)
         {
-            FacdgvFacturas.Rows.Remove(FacdgvFacturas.CurrentRow);
+            ((System.Data.DataRowView)FacdgvFacturas.CurrentRow.DataBoundItem).Delete();
         }
 
         private void FactxtBMonto_TextChanged(object sender, EventArgs e)
@@ -509,7 +510,7 @@ namespace WELRERIA.Forms
 
         private void MTbtnBorrar_Click(object sender, EventArgs e)
         {
-            MTdgvMediosTransporte.Rows.Remove(MTdgvMediosTransporte.CurrentRow);
+            ((System.Data.DataRowView)MTdgvMediosTransporte.CurrentRow.DataBoundItem).Delete();
         }
         #endregion MIC/DTA
         #region Datos Generales Conocimiento
