@@ -33,7 +33,7 @@ namespace Tests
             if (new CAtributoDb().GetById("BUQUE", "INTERVENCION", "DMQ") == null)
                 new CFechaActTablasDb().Delete();
             FrmMenuPrincipal menu = Ui.SignIn("delegado", "clave1");
-            Assert.NotNull(menu);
+            Assert.True(menu != null, string.Join(" | ", Ui.Messages));
             return menu;
         }
 

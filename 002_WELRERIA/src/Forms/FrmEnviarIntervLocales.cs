@@ -605,6 +605,7 @@ namespace WELRERIA.Forms
         private void ILbtnAgregar_Click(object sender, EventArgs e)
         {
             FrmIntervenciones fr = new FrmIntervenciones("I", 0, null);
+            Session.OpenedForms.Add(fr.Name);
             fr.MdiParent = MdiParent;
             fr.Show();
             Close();
@@ -618,6 +619,7 @@ namespace WELRERIA.Forms
                 // Only "P" rows open for editing, with both the local Id and the service
                 // IdIntervencion. This window closes right after.
                 FrmIntervenciones fr = new FrmIntervenciones("E", Convert.ToInt32(r.Id), r.IdIntervencion);
+                Session.OpenedForms.Add(fr.Name);
                 fr.MdiParent = MdiParent;
                 fr.Show();
                 Close();

@@ -117,6 +117,10 @@ namespace WELRERIA.Forms
             // for a new entry.
             if (Id != 0) getLocalIntervention();
             if (Id == 0 && IntervId!=null && !"".Equals(IntervId)) getIntervention();
+            // Under Mono a grid takes its rows from the data set only once its handle exists, and
+            // the grids of the tabs not shown yet have none: the required-grid check counted 0 rows.
+            foreach (Control grid in new Control[] { LMdgvLineaMercaderias, CONdgvContenedores, FacdgvFacturas, MTdgvMediosTransporte })
+                grid.Handle.ToString();
             this.renderFormDynamically();
             loading = false;
         }

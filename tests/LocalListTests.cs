@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using WELRERIA.Data;
+using WELRERIA.Forms;
+using WELRERIA.Utilities;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Jobs 7 and 11: the local interventions (FrmEnviarIntervLocales), their edit and their send.</summary>
+    public class LocalListTests
+    {
+        /// <summary>A stored intervention of delegado (land, one goods line of "BULTOS").</summary>
+        static int Local(string state, string intervId)
+        {
+            CIntervencion i = new CIntervencion
+            {
+                IdIntervencion = intervId, NroConocimiento = "L" + DateTime.Now.ToString("HHmmssfff"), AduDestino = "002",
+                MedioTransp = "4", Destinatario = "LOCAL SA", MontoFob = 10m, IdUsuario = "delegado", TipoUsuario = "D", Estado = state
+            };
+            i.Lineas = new CLinea.LineaCollection();
+            i.Lineas.add(new CLinea { TipoEmbalaje = "99", CantTotBultos = 12.6m, CantParBultos = 12.6m, PesoTotBultos = 5.25m, PesoParBultos = 5.25m, NatMerc = "ROPA" });
+            return new CIntervencionDb().Insert(i);
+        }
+
+        /// <summary>Selects the grid rows of these local ids, the last one current.</summary>
+        static void Select(FrmEnviarIntervLocales list, params int[] ids)
+        {
+            DataGridView grid = Ui.Get<DataGridView>(list, "ILdgvIntervenciones");
+            grid.ClearSelection();
+            foreach (int id in ids)
+            {
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => id.Equals(r.Cells[0].Value));
+                grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                row.Selected = true;
+            }
+        }
+
+        /// <summary>Presses "Enviar" and returns what FrmResult lists (registered, refused), closing it.</summary>
+        static string[][] Send(FrmEnviarIntervLocales list)
+        {
+            string[][] lists = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                FrmResult result = Application.OpenForms.OfType<FrmResult>().FirstOrDefault(r => r.Visible);
+                if (result == null) return;
+                timer.Stop();
+                lists = new[] { "lvRegistradas", "lvNoRegistradas" }
+                    .Select(n => Ui.Get<ListView>(result, n).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray()).ToArray();
+                Ui.Click(result, "btnAceptar");
+            };
+            timer.Start();
+            Ui.Click(list, "ILbtnAceptar");
+            try { Ui.Until(() => lists != null, 20); }
+            finally { timer.Dispose(); }
+            return lists;
+        }
+
+
+        [Fact]
+        public void AddedInterventionIsListedEditedAndSent()
+        {
+            Interv.Run(menu =>
+            {
+                FrmEnviarIntervLocales list = Interv.Open<FrmEnviarIntervLocales>(menu, "intervLocalesTSMItem");
+                Ui.Click(list, "ILbtnAgregar");
+                Ui.Get<ToolStripMenuItem>(menu, "cargarIntervTSMItem").PerformClick();
+                FrmIntervenciones f = Application.OpenForms.OfType<FrmIntervenciones>().Single();
+                Assert.Equal("I", f.Mode);
+                string number = "T7" + DateTime.Now.ToString("HHmmssff");
+                Interv.Fill(f, number);
+                Ui.Click(f, "DGTTbtnInsertar");
+                int id = Interv.Stored(number).Id;
+                f.Close();
+
+                list = Interv.Open<FrmEnviarIntervLocales>(menu, "intervLocalesTSMItem");
+                Select(list, id);
+                Ui.Click(list, "ILbtnEditar");
+                f = Application.OpenForms.OfType<FrmIntervenciones>().Single();
+                Assert.Equal("E", f.Mode);
+                Assert.Equal(number, Ui.Get<TextBox>(f, "DGTTtxtBNroConocimiento").Text);
+                Assert.Equal(2, Interv.Rows(f, "LMdgvLineaMercaderias"));
+                Interv.Type(f, "DGTTtxtBDestinatario", "OTRO DESTINATARIO");
+                Ui.Click(f, "DGTTbtnInsertar");
+                Assert.Equal("La intervención fue modificada exitosamente", Ui.Messages.Last());
+                Assert.Equal("OTRO DESTINATARIO", new CIntervencionDb().Get(id).Destinatario);
+                Assert.Equal(1, new CContenedorDb().GetByIntervId(id).count);
+                f.Close();
+
+                list = Interv.Open<FrmEnviarIntervLocales>(menu, "intervLocalesTSMItem");
+                Select(list, id);
+                string[][] result = Send(list);
+                Assert.Matches("^" + DateTime.Now.Year + "\\d{6}$", result[0].Single());
+                Assert.Empty(result[1]);
+                Assert.Null(new CIntervencionDb().Get(id));
+                Assert.False(Ui.Get<ProgressBar>(list, "progressBar1").Visible);
+            });
+        }
+    }
+}
