@@ -29,13 +29,10 @@ namespace Tests
         static void Select(FrmEnviarIntervLocales list, params int[] ids)
         {
             DataGridView grid = Ui.Get<DataGridView>(list, "ILdgvIntervenciones");
+            DataGridViewRow[] rows = ids.Select(id => grid.Rows.Cast<DataGridViewRow>().Single(r => id.Equals(r.Cells[0].Value))).ToArray();
+            grid.CurrentCell = rows.Last().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             grid.ClearSelection();
-            foreach (int id in ids)
-            {
-                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => id.Equals(r.Cells[0].Value));
-                grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                row.Selected = true;
-            }
+            foreach (DataGridViewRow row in rows) row.Selected = true;
         }
 
         /// <summary>Presses "Enviar" and returns what FrmResult lists (registered, refused), closing it.</summary>
@@ -97,6 +94,84 @@ namespace Tests
                 Assert.Empty(result[1]);
                 Assert.Null(new CIntervencionDb().Get(id));
                 Assert.False(Ui.Get<ProgressBar>(list, "progressBar1").Visible);
+            });
+        }
+
+        [Fact]
+        public void SendRenewsTheSessionOnCode60AndListsOtherCodesAsRefused()
+        {
+            Interv.Run(menu =>
+            {
+                int added = Local("P", null), changed = Local("M", "X" + DateTime.Now.ToString("HHmmssff"));
+                try
+                {
+                    FrmEnviarIntervLocales list = Interv.Open<FrmEnviarIntervLocales>(menu, "intervLocalesTSMItem");
+                    Session.CurrentSessionAsWelreria.sesionId = "desconocida";
+                    Select(list, added, changed);
+                    string[][] result = Send(list);
+
+                    Assert.NotEqual("desconocida", Session.CurrentSessionAsWelreria.sesionId);
+                    Assert.Single(result[0]);
+                    Assert.Null(new CIntervencionDb().Get(added));
+                    string refused = "Id: " + new CIntervencionDb().Get(changed).IdIntervencion + " - Error: No existe la intervención";
+                    Assert.StartsWith(refused, result[1].Single());
+                }
+                finally { new CIntervencionDb().Delete(changed); }
+            });
+        }
+
+        [Fact]
+        public void JustExpiredTicketIsRenewedAndAnOlderOneAsksToSignInAgain()
+        {
+            Interv.Run(menu =>
+            {
+                int id = Local("P", null);
+                FrmEnviarIntervLocales list = Interv.Open<FrmEnviarIntervLocales>(menu, "intervLocalesTSMItem");
+                Select(list, id);
+
+                Session.CurrentTicket.expirationTime = DateTime.Now.AddHours(-1);
+                Ui.Answers.Enqueue("Cancel");
+                Ui.Click(list, "ILbtnAceptar");
+                Assert.StartsWith("Ha expirado el tiempo de utilización del ticket de acceso.", Ui.Messages.Last());
+                Assert.NotNull(new CIntervencionDb().Get(id));
+
+                Session.CurrentTicket.expirationTime = DateTime.Now.AddMinutes(-2);
+                Assert.Single(Send(list)[0]);
+                Assert.True(Session.CurrentTicket.expirationTime > DateTime.Now);
+                Assert.Null(new CIntervencionDb().Get(id));
+            });
+        }
+
+        [Fact]
+        public void EditModeLoadsTheStoredDetailsIntoTheDataSets()
+        {
+            Interv.Run(menu =>
+            {
+                CIntervencion stored = new CIntervencionDb().Get(Local("P", null));
+                CIntervencionDb db = new CIntervencionDb();
+                stored.Contenedores = new CContenedor.ContenedorCollection();
+                stored.Contenedores.add(new CContenedor { Numero = "ABCU7654321", Medida = "40", Condicion = "V" });
+                stored.Facturas = new CFactura.FacturaCollection();
+                stored.Facturas.add(new CFactura { Numero = "F-9", CodMoneda = "EUR", Monto = 99.5m });
+                stored.MicDtas = new CMicDta.MicDtaCollection();
+                stored.MicDtas.add(new CMicDta { NroMicDta = "M9", Matricula = "BBB222", Capacidad = 2 });
+                stored.Lineas = new CLineaDb().GetByIntervId(stored.Id);
+                db.Update(stored);
+                try
+                {
+                    FrmIntervenciones f = new FrmIntervenciones("E", stored.Id, null);
+                    f.MdiParent = menu;
+                    f.Show();
+                    Func<string, DataRow> row = ds => Ui.Get<DataSet>(f, ds).Tables[0].Rows.Cast<DataRow>().Single();
+                    Assert.Equal("", f.IntervId);
+                    Assert.Equal("LOCAL SA", Ui.Get<TextBox>(f, "DGTTtxtBDestinatario").Text);
+                    Assert.Equal(new object[] { "BULTOS", "13", "5.250" }, new[] { "TipoEmbalaje", "CantTotBultos", "PesoTotBultos" }.Select(c => row("lineaMercaderiasDS")[c]));
+                    Assert.Equal(new object[] { "ABCU7654321", "40 PIES", "VACIO" }, new[] { "Numero", "Medida", "Condicion" }.Select(c => row("contenedoresDS")[c]));
+                    Assert.Equal(new object[] { "EURO", "99.50" }, new[] { "Moneda", "Monto" }.Select(c => row("facturasDS")[c]));
+                    Assert.Equal("2.00", row("micDtaDS")["Capacidad"]);
+                    Assert.Equal(1, Interv.Rows(f, "MTdgvMediosTransporte"));
+                }
+                finally { db.Delete(stored.Id); }
             });
         }
     }
