@@ -56,7 +56,6 @@ namespace Tests
             return lists;
         }
 
-
         [Fact]
         public void AddedInterventionIsListedEditedAndSent()
         {
@@ -106,6 +105,8 @@ namespace Tests
                 try
                 {
                     FrmEnviarIntervLocales list = Interv.Open<FrmEnviarIntervLocales>(menu, "intervLocalesTSMItem");
+                    // The first row sent gets "60", renews the session and is sent again; the change
+                    // of an id the service does not know gets "10".
                     Session.CurrentSessionAsWelreria.sesionId = "desconocida";
                     Select(list, added, changed);
                     string[][] result = Send(list);
