@@ -53,6 +53,8 @@ namespace Tests
             Answers.Clear();
             Work.Add(() =>
             {
+                // A quit left by a closed main menu (Application.Exit) would end the next modal loop.
+                Application.DoEvents();
                 try { body(); }
                 catch (Exception e) { error = e; }
                 finally { done.Set(); }

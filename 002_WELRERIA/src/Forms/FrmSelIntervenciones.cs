@@ -207,6 +207,7 @@ namespace WELRERIA.Forms
                 // CurrentRow: under Mono a click on a row header selects the row without making it
                 // current. This form closes after handing over.
                 FrmIntervenciones intervenciones = new FrmIntervenciones("M", 0, CIdgvIntervenciones.SelectedRows[0].Cells[1].Value.ToString());
+                Session.OpenedForms.Add(intervenciones.Name);
                 intervenciones.MdiParent = MdiParent;
                 intervenciones.Show();
                 Close();
