@@ -136,9 +136,6 @@ namespace Tests
                 Ui.Click(form, "CIbtnEditar");
                 FrmIntervenciones edit = Ui.Menu().MdiChildren.OfType<FrmIntervenciones>().Single();
                 Assert.Equal("M", edit.Mode);
-                // The user looks at every tab: under Mono a grid on a tab never shown has no rows, and the required check counts them.
-                TabControl tabs = Ui.Get<TabControl>(edit, "tcIntervenciones");
-                for (int t = tabs.TabCount - 1; t >= 0; t--) tabs.SelectedIndex = t;
                 Ui.Get<TextBox>(edit, "DGTTtxtBObs").Text = "cambio";
                 Ui.Click(edit, "DGTTbtnInsertar");
                 Assert.Equal(new[] { "La intervención fue registrada exitosamente" }, Ui.Messages);
