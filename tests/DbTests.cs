@@ -46,6 +46,21 @@ namespace Tests
             new CMainDb().InitDb();
             Assert.Equal("Asuncion", new CAduanaDb().GetById("ASU").Descripcion);
         }
+
+        [Fact]
+        public void ACommitThatFailsAtCloseStillClosesTheConnection()
+        {
+            TestDb.Ready();
+            CFireBirdDB db = CFireBirdDB.Instance;
+            db.WithTransaction = true;
+            db.Open();
+            // The shared transaction ends early, so the outermost Close cannot commit it.
+            db.GetCommand("SELECT 1 FROM RDB$DATABASE").Transaction.Commit();
+            Assert.ThrowsAny<System.Exception>(() => db.Close());
+            db.Open();
+            db.Close();
+            Assert.NotNull(new CAduanaDb().Gets());
+        }
     }
 
     public class IntervencionDbTests

@@ -92,8 +92,14 @@ namespace WELRERIA.Data
         protected void CreateObject(String pCommand)
         {
             FbCommand aCmd = Base.GetCommand(pCommand);
-            aCmd.ExecuteNonQuery();
-            aCmd.Dispose();
+            try
+            {
+                aCmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                aCmd.Dispose();
+            }
         }
 
         protected void ExecuteCommand(String pCommand)
@@ -180,6 +186,7 @@ namespace WELRERIA.Data
             catch (Exception aEx)
             {
                 Base.Error = true;
+                if (aCmd != null) aCmd.Dispose();
                 throw aEx;
             }
         }
@@ -212,6 +219,11 @@ namespace WELRERIA.Data
             {
                 Base.Error = true;
                 throw aEx;
+            }
+            finally
+            {
+                aDa.Dispose();
+                if (aCmd != null) aCmd.Dispose();
             }
         }
 

@@ -210,24 +210,31 @@ namespace WELRERIA.Data
 				_CantCon--;
 				if (_CantCon==0)
 				{
-					if (Transaction!=null)
+					try
 					{
-						// If Error was set at any point during the nesting, the whole unit of work
-						// is rolled back.
-						if (Error)
+						if (Transaction!=null)
 						{
-							Transaction.Rollback();
-						}
-						else
-						{
-							Transaction.Commit();
+							// If Error was set at any point during the nesting, the whole unit of
+							// work is rolled back.
+							if (Error)
+							{
+								Transaction.Rollback();
+							}
+							else
+							{
+								Transaction.Commit();
+							}
 						}
 					}
-					Connection.Close();
-					Error = false;
-					Transaction = null;
-					// Dropping the connection makes the next Open build a fresh one.
-					_connection = null;
+					finally
+					{
+						// The connection is closed even when the commit or rollback fails.
+						Connection.Close();
+						Error = false;
+						Transaction = null;
+						// Dropping the connection makes the next Open build a fresh one.
+						_connection = null;
+					}
 				}
 
 			}
