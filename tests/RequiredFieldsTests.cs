@@ -134,6 +134,12 @@ namespace Tests
                     Assert.Equal("", form.ErrorProvider.GetError(text));
                     Assert.Equal("", form.ErrorProvider.GetError(combo));
                     Assert.Equal("", form.ErrorProvider.GetError(grid));
+
+                    // Text typed into the combo that is none of its items: still missing, and marked.
+                    combo.SelectedIndex = -1;
+                    combo.Text = "C";
+                    Assert.False(form.Check(false));
+                    Assert.Equal("Campo requerido", form.ErrorProvider.GetError(combo));
                 }
             });
         }

@@ -78,88 +78,85 @@ namespace WELRERIA.Controls
 
         protected bool ValidateControlsList(IList controls, bool evalWithParent)
         {
-            // The scan runs only while IsValid is true. After a failed pass, ValidateControls sets
-            // it back to true, so calling this method directly after a failure returns false
-            // without touching any control.
-            if (IsValid)
+            // Every control is checked and marked, also after an earlier one failed. IsValid
+            // only goes from true to false here, so callers set it to true before the scan.
+            foreach (Control c in controls)
             {
-                foreach (Control c in controls)
+                // Children are checked before their container. A child that fails sets IsValid
+                // false, but this loop still goes on through the remaining siblings.
+                if (c.HasChildren)
+                    ValidateControlsList(c.Controls, evalWithParent);
+
+                PropertyInfo propReq = c.GetType().GetProperty("Required");
+                PropertyInfo propHasParent = c.GetType().GetProperty("HasParent");
+
+                if (propReq != null)
                 {
-                    // Children are checked before their container. A child that fails sets IsValid
-                    // false, but this loop still goes on through the remaining siblings.
-                    if (c.HasChildren)
-                        ValidateControlsList(c.Controls, evalWithParent);
-
-                    PropertyInfo propReq = c.GetType().GetProperty("Required");
-                    PropertyInfo propHasParent = c.GetType().GetProperty("HasParent");
-
-                    if (propReq != null)
+                    // With evalWithParent true, only required controls whose HasParent is true
+                    // are checked; with it false, only required controls with no HasParent
+                    // property or HasParent false. A required control without HasParent is
+                    // therefore skipped on a true pass.
+                    if ((evalWithParent && propReq.GetValue(c, null).Equals(true) && propHasParent != null && propHasParent.GetValue(c, null).Equals(true)) ||
+                        (((propHasParent == null || propHasParent.GetValue(c, null).Equals(false)) && !evalWithParent) && propReq.GetValue(c, null).Equals(true)))
                     {
-                        // With evalWithParent true, only required controls whose HasParent is true
-                        // are checked; with it false, only required controls with no HasParent
-                        // property or HasParent false. A required control without HasParent is
-                        // therefore skipped on a true pass.
-                        if ((evalWithParent && propReq.GetValue(c, null).Equals(true) && propHasParent != null && propHasParent.GetValue(c, null).Equals(true)) ||
-                            (((propHasParent == null || propHasParent.GetValue(c, null).Equals(false)) && !evalWithParent) && propReq.GetValue(c, null).Equals(true)))
+                        // Grids are matched by exact type name, so a class derived from
+                        // DataGridView is checked by its Text instead of its row count.
+                        if (!"DataGridView".Equals(c.GetType().Name))
                         {
-                            // Grids are matched by exact type name, so a class derived from
-                            // DataGridView is checked by its Text instead of its row count.
-                            if (!"DataGridView".Equals(c.GetType().Name))
+                            #region ComboBox, TextBox
+                            if (c.GetType().GetProperty("SelectedIndex") != null)
                             {
-                                #region ComboBox, TextBox
-                                if (c.GetType().GetProperty("SelectedIndex") != null)
-                                {
-                                    PropertyInfo prop = c.GetType().GetProperty("SelectedIndex");
+                                PropertyInfo prop = c.GetType().GetProperty("SelectedIndex");
 
-                                    if (prop.GetValue(c, null).Equals(-1))
-                                    {
-                                        // Invalid items will turn Visible The Error Provider
-                                        this.IsValid = false;
-                                        this._ErrorProvider.SetError(c, epMessage);
-                                        c.BackColor = reqColor;
-                                    }
-                                    else
-                                    {
-                                        this._ErrorProvider.SetError(c, null);
-                                        c.BackColor = defColor;
-                                    }
-                                }
-
-                                // The Text check runs after the SelectedIndex check and sets the
-                                // final icon and color. IsValid stays false if either check
-                                // failed.
-                                PropertyInfo prop1 = c.GetType().GetProperty("Text");
-
-                                // Only an exactly empty string counts as missing, so whitespace
-                                // passes.
-                                if (prop1.GetValue(c, null).Equals(""))
+                                if (prop.GetValue(c, null).Equals(-1))
                                 {
                                     // Invalid items will turn Visible The Error Provider
                                     this.IsValid = false;
                                     this._ErrorProvider.SetError(c, epMessage);
                                     c.BackColor = reqColor;
+                                    continue;
                                 }
                                 else
                                 {
                                     this._ErrorProvider.SetError(c, null);
                                     c.BackColor = defColor;
                                 }
-                                #endregion
+                            }
+
+                            // The Text check runs only when the SelectedIndex check passed
+                            // or does not apply, so a combo with typed text but no selected
+                            // item stays marked.
+                            PropertyInfo prop1 = c.GetType().GetProperty("Text");
+
+                            // Only an exactly empty string counts as missing, so whitespace
+                            // passes.
+                            if (prop1.GetValue(c, null).Equals(""))
+                            {
+                                // Invalid items will turn Visible The Error Provider
+                                this.IsValid = false;
+                                this._ErrorProvider.SetError(c, epMessage);
+                                c.BackColor = reqColor;
                             }
                             else
                             {
-                                // A grid counts as filled once it has at least one row.
-                                if (((DataGridView)c).Rows.Count <= 0)
-                                {
-                                    this.IsValid = false;
-                                    this._ErrorProvider.SetError(c, epMessage);
-                                    c.BackColor = reqColor;
-                                }
-                                else
-                                {
-                                    this._ErrorProvider.SetError(c, null);
-                                    c.BackColor = defColor;
-                                }
+                                this._ErrorProvider.SetError(c, null);
+                                c.BackColor = defColor;
+                            }
+                            #endregion
+                        }
+                        else
+                        {
+                            // A grid counts as filled once it has at least one row.
+                            if (((DataGridView)c).Rows.Count <= 0)
+                            {
+                                this.IsValid = false;
+                                this._ErrorProvider.SetError(c, epMessage);
+                                c.BackColor = reqColor;
+                            }
+                            else
+                            {
+                                this._ErrorProvider.SetError(c, null);
+                                c.BackColor = defColor;
                             }
                         }
                     }
