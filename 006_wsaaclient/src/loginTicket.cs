@@ -197,8 +197,8 @@ namespace wsaaclient
                     {
                         // the configFile was not found, try to get the resource from inside the assembly
                         System.Reflection.Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
-                        StreamReader reader= new StreamReader(asm.GetManifestResourceStream("wsaaclient.loginTicketRequestTemplate.xml"));
-                        doc.Load(reader);
+                        using (StreamReader reader= new StreamReader(asm.GetManifestResourceStream("wsaaclient.loginTicketRequestTemplate.xml")))
+                            doc.Load(reader);
                     }
                     catch (Exception)
                     {
