@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -118,6 +119,37 @@ namespace Tests
                     Assert.StartsWith(refused, result[1].Single());
                 }
                 finally { new CIntervencionDb().Delete(changed); }
+            });
+        }
+
+        [Fact]
+        public void AFaultOtherThanAnExpiredTicketIsListedAsRefusedAndTheRowsKept()
+        {
+            Interv.Run(menu =>
+            {
+                int added = Local("P", null), changed = Local("M", "X" + DateTime.Now.ToString("HHmmssff"));
+                // The intervention service's address, pointed at a path the server does not serve.
+                ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(FrmLogin).Assembly
+                    .GetType("WELRERIA.Properties.Settings").GetProperty("Default").GetValue(null);
+                string url = (string)settings["WELRERIA_Welreria_serviciostemp"];
+                settings["WELRERIA_Welreria_serviciostemp"] = url + "-otro";
+                try
+                {
+                    FrmEnviarIntervLocales list = Interv.Open<FrmEnviarIntervLocales>(menu, "intervLocalesTSMItem");
+                    Select(list, added, changed);
+                    string[][] result = Send(list);
+
+                    Assert.Empty(result[0]);
+                    string fault = "Servicio desconocido: /serviciostemp-otro";
+                    Assert.Equal(new[] { "Id: " + new CIntervencionDb().Get(changed).IdIntervencion + " - Error: " + fault, fault }, result[1].OrderBy(m => m));
+                    Assert.NotNull(new CIntervencionDb().Get(added));
+                }
+                finally
+                {
+                    settings["WELRERIA_Welreria_serviciostemp"] = url;
+                    new CIntervencionDb().Delete(added);
+                    new CIntervencionDb().Delete(changed);
+                }
             });
         }
 

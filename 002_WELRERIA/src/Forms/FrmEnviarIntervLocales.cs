@@ -256,7 +256,12 @@ namespace WELRERIA.Forms
                                     }
                                 }
                                 else if ("48".Equals(rec.recibo.codMensaje))
+                                {
+                                    // The record was not sent: it is counted as a failure too.
                                     Session.CheckTicket();
+                                    f.i1++;
+                                    f.sb1.Add(rec.recibo.mensaje);
+                                }
                                 else
                                 {
                                     f.i1++;
@@ -293,8 +298,10 @@ namespace WELRERIA.Forms
                             }
                             else
                             {
+                                // Any other fault is recorded as a failure; rec is still null when
+                                // the call itself threw.
                                 f.i1++;
-                                f.sb1.Add(rec.recibo.mensaje);
+                                f.sb1.Add(rec == null ? ex.Message : rec.recibo.mensaje);
                             }
                         }
 
@@ -382,7 +389,7 @@ namespace WELRERIA.Forms
                             else
                             {
                                 f.i1++;
-                                f.sb1.Add("Id: " + r.IdIntervencion + " - Error: " + rec.mensaje);
+                                f.sb1.Add("Id: " + r.IdIntervencion + " - Error: " + (rec == null ? ex.Message : rec.mensaje));
                             }
                         }
 
