@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using WELRERIA.Data;
+using WELRERIA.DataBase;
 using WELRERIA.Forms;
 using WELRERIA.Utilities;
 using Xunit;
@@ -211,6 +212,21 @@ namespace Tests
         }
 
         [Fact]
+        public void CheckingSplitShipmentDropsEveryLineEnteredUnsplit()
+        {
+            Interv.Run(menu =>
+            {
+                FrmIntervenciones f = Interv.Open<FrmIntervenciones>(menu, "cargarIntervTSMItem");
+                Interv.Set(f, "DGTTcbMedioTransp", "4");
+                Interv.Line(f, "05", "1", "800");
+                Interv.Line(f, "99", "12", "340.5");
+                Assert.Equal(2, Interv.Rows(f, "LMdgvLineaMercaderias"));
+                Ui.Get<CheckBox>(f, "DGTTchkBFraccionado").Checked = true;
+                Assert.Equal(0, Ui.Get<LineaMercaderiasDS>(f, "lineaMercaderiasDS").Tables[0].Rows.Count);
+            });
+        }
+
+        [Fact]
         public void GoodsLinesAreCheckedBeforeTheyAreAdded()
         {
             Interv.Run(menu =>
@@ -237,6 +253,9 @@ namespace Tests
                 Interv.Type(f, "LMtxtBNatMerc", "GRANOS", "LMtxtBCantTotBultos", "3", "LMtxtBCantParBultos", "1", "LMtxtBPesoTotBultos", "4", "LMtxtBPesoParBultos", "1");
                 Ui.Click(f, "LMbtnInsert");
                 Assert.Contains("Para el tipo de embalaje \"GRANEL\"", Ui.Messages.Last());
+                Interv.Type(f, "LMtxtBPesoTotBultos", ".");
+                Ui.Click(f, "LMbtnInsert");
+                Assert.Contains("debe ser un número", Ui.Messages.Last());
                 Interv.Set(f, "LMcbTipoEmbalaje", "99");
                 Ui.Click(f, "LMbtnInsert");
                 Assert.StartsWith("Ya existe una línea con el tipo de embalaje seleccionado", Ui.Messages.Last());

@@ -251,9 +251,16 @@ namespace WELRERIA.Forms
       {
         // For packaging code "32" the total count must equal the total weight, and an empty box
         // counts as 0. For example, count 3 with weight 3 passes, and count 3 with an empty weight
-        // fails.
-        if (Convert.ToDouble(this.LMtxtBCantTotBultos.Text.Trim().Equals(string.Empty) ? "0" : this.LMtxtBCantTotBultos.Text.Trim()) != Convert.ToDouble(this.LMtxtBPesoTotBultos.Text.Trim().Equals(string.Empty) ? "0" : this.LMtxtBPesoTotBultos.Text.Trim()))
-          sb.Append("Para el tipo de embalaje \"" + this.LMcbTipoEmbalaje.Text + "\" la " + this.LMlbCantTotBultos.Text + " debe ser igual al " + this.LMlbPesoTotBultos.Text + "\n");
+        // fails. A value that is not a number was already reported above.
+        try
+        {
+          if (Convert.ToDouble(this.LMtxtBCantTotBultos.Text.Trim().Equals(string.Empty) ? "0" : this.LMtxtBCantTotBultos.Text.Trim()) != Convert.ToDouble(this.LMtxtBPesoTotBultos.Text.Trim().Equals(string.Empty) ? "0" : this.LMtxtBPesoTotBultos.Text.Trim()))
+            sb.Append("Para el tipo de embalaje \"" + this.LMcbTipoEmbalaje.Text + "\" la " + this.LMlbCantTotBultos.Text + " debe ser igual al " + this.LMlbPesoTotBultos.Text + "\n");
+        }
+        catch (Exception)
+        {
+          
+        }
       }
 
       // Messages collects every error found; the method returns true only when it is empty.

@@ -197,7 +197,8 @@ namespace WELRERIA.Forms
         /// <summary>
         /// Checking enables manual partial entry. It also marks for deletion every line whose
         /// partial count or weight equals its total, since such lines were entered while partial
-        /// mirrored total. The comparison is between strings, so "5" and "05" do not match.
+        /// mirrored total. The comparison is between strings, so "5" and "05" do not match. The
+        /// rows are walked from the last, because deleting an added row removes it from the table.
         /// </summary>
         private void DGTTchkBFraccionado_CheckedChanged(object sender, EventArgs e)
         {
@@ -206,7 +207,7 @@ namespace WELRERIA.Forms
                 LMtxtBCantParBultos.Enabled = true;
                 LMtxtBPesoParBultos.Enabled = true;
 
-                for (int i = 0; i < lineaMercaderiasDS.Tables[0].Rows.Count; i++)
+                for (int i = lineaMercaderiasDS.Tables[0].Rows.Count - 1; i >= 0; i--)
                 {
                     LineaMercaderiasDS.LineasRow lineasRow = (LineaMercaderiasDS.LineasRow)lineaMercaderiasDS.Tables[0].Rows[i];
                     if (lineasRow.CantTotBultos.Equals(lineasRow.CantParBultos) || lineasRow.PesoTotBultos.Equals(lineasRow.PesoParBultos))
