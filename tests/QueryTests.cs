@@ -241,5 +241,26 @@ namespace Tests
                 Ui.Menu().Close();
             });
         }
+
+        [Fact]
+        public void ASessionWhoseTicketExpiredIsRenewedAndTheGridFilledAnew()
+        {
+            Ui.Run(() =>
+            {
+                string[] ids;
+                FrmSelIntervenciones form = Query("delegado", "clave1", out ids);
+                // A session opened with a ticket of two seconds: once it has expired, the service
+                // refuses the session with the fault xml.expirationTime.expired.
+                Session.CurrentTicket = TicketTests.Factory("secreto", 2000).getTicket();
+                Session.GetAuthSession("delegado", "clave1", false);
+                System.Threading.Thread.Sleep(2500);
+                Ui.Click(form, "CIbtnConsultar");
+                Assert.Empty(Ui.Messages);
+                Assert.Single(GridIds(form), ids[0]);
+                Assert.Equal(GridIds(form).Distinct(), GridIds(form));
+                Assert.True(Session.CurrentTicket.expirationTime > DateTime.Now.AddHours(1));
+                Ui.Menu().Close();
+            });
+        }
     }
 }

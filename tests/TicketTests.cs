@@ -12,7 +12,7 @@ namespace Tests
         public const string Keystore = "../../../keystore.p12";
         public const string Url = "http://127.0.0.1:8470/wsaa";
 
-        static LoginTicketFactory Factory(string password, long duration)
+        internal static LoginTicketFactory Factory(string password, long duration)
         {
             return LoginTicketFactory.getInstance()
                 .setDuration(duration)

@@ -15,6 +15,8 @@ namespace WELRERIA.Stubs
 
         /// <summary>Sessions opened, by sesionId, with their expiration time.</summary>
         static readonly Dictionary<string, DateTime> Sessions = new Dictionary<string, DateTime>();
+        /// <summary>Expiration time of the ticket each session was opened with, by sesionId.</summary>
+        static readonly Dictionary<string, DateTime> TicketExpires = new Dictionary<string, DateTime>();
 
         internal static object Call(string op, XElement call)
         {
@@ -37,12 +39,21 @@ namespace WELRERIA.Stubs
             string id = Guid.NewGuid().ToString("N");
             DateTime expires = DateTime.Now.AddHours(SessionHours);
             Sessions[id] = expires;
+            TicketExpires[id] = ticket.Expires;
             return new XElement("return",
                 new XElement("expTime", Program.Date(expires)),
                 new XElement("sesionId", id),
                 new XElement("tipoUsuario", found[2]),
                 new XElement("versionObligatoria", "1"),
                 new XElement("versionOpcional", "1"));
+        }
+
+        /// <summary>True for a sesion element opened here with a ticket that has expired since.</summary>
+        internal static bool TicketExpired(XElement sesion)
+        {
+            DateTime expires;
+            string id = Program.Text(sesion, "sesionId");
+            return id != null && TicketExpires.TryGetValue(id, out expires) && expires <= DateTime.Now;
         }
 
         /// <summary>True for a sesion element whose sesionId was issued here and has not expired.</summary>

@@ -1,7 +1,8 @@
 // Replacement for the intervention service (serviciostemp): keeps in memory the interventions it
 // receives (as the XML elements received), with registration date and state, and answers every
 // operation of the program's proxy. Codes: "0" done, "10" unknown id or not allowed in its state,
-// "60" unknown or expired session.
+// "60" unknown or expired session; a session whose ticket has expired gets the fault
+// xml.expirationTime.expired.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,6 +30,8 @@ namespace WELRERIA.Stubs
         {
             if (Array.IndexOf(Operations, op) < 0)
                 throw new SoapFault("Operación desconocida: " + op);
+            if (Autenticacion.TicketExpired(call.Elements().LastOrDefault()))
+                throw new SoapFault("xml.expirationTime.expired: el ticket de la sesión ha expirado");
             if (!Autenticacion.IsValid(call.Elements().LastOrDefault()))
                 return Reply(op, "60", "Sesión inválida o expirada");
             string id = Program.Text(call, "arg0");

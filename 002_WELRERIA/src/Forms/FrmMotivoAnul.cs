@@ -24,13 +24,6 @@ namespace WELRERIA.Forms
 			DialogResult = DialogResult.OK;
 		}
 
-		private void FrmMotivoAnul_FormClosed(object sender, FormClosedEventArgs e)
-		{
-			// The caller never disposes this dialog; under Mono its finalizer would detach it from
-			// the owner on the finalizer thread and may fail there once the owner is gone.
-			Owner = null;
-		}
-
 		#region Windows Form Designer generated code
 		private void InitializeComponent()
 		{
@@ -94,7 +87,6 @@ namespace WELRERIA.Forms
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Anulación de Intervenciones";
-			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmMotivoAnul_FormClosed);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

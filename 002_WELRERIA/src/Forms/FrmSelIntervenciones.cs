@@ -82,9 +82,9 @@ namespace WELRERIA.Forms
                 try
                 {
                     reciboInterv = getInterventions();
-                    // The table is emptied only once the first call has returned. A reply with an
-                    // error code therefore leaves the grid empty, while a call that throws leaves
-                    // earlier rows in place.
+                    // The table is emptied only once a call has returned. A reply with an error
+                    // code therefore leaves the grid empty, while a call that throws without a
+                    // retry leaves earlier rows in place.
                     intervencionesDS.Tables[0].Clear();
                     // "0" is the only success code. "60" re-authenticates with the credentials
                     // still held in the login form and retries exactly once; any other code, or a
@@ -118,6 +118,7 @@ namespace WELRERIA.Forms
                         Session.ReceiveTicket();
                         Session.GetAuthSession(Session.FrmLogin.txtBUser.Text, Session.FrmLogin.txtBPassword.Text, Session.FrmLogin.ckbProxy.Checked);
                         reciboInterv = getInterventions();
+                        intervencionesDS.Tables[0].Clear();
                         if (!"0".Equals(reciboInterv.recibo.codMensaje))
                         {
                             if (showMsg) MessageBox.Show(reciboInterv.recibo.mensaje, "Consulta de Intervenciones", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -335,12 +336,14 @@ namespace WELRERIA.Forms
 
         private DialogResult showFormMotivoAnul()
         {
-            FrmMotivoAnul frmMotivoAnul = new FrmMotivoAnul();
-            frmMotivoAnul.Owner = this;
-            // Owner is set so the reason dialog belongs to this form. The result comes from the
-            // dialog's own DialogResult.
-            frmMotivoAnul.ShowDialog();
-            return frmMotivoAnul.DialogResult;
+            using (FrmMotivoAnul frmMotivoAnul = new FrmMotivoAnul())
+            {
+                frmMotivoAnul.Owner = this;
+                // Owner is set so the reason dialog belongs to this form. The result comes from the
+                // dialog's own DialogResult, read before the dialog is disposed.
+                frmMotivoAnul.ShowDialog();
+                return frmMotivoAnul.DialogResult;
+            }
         }
 
         private recibo nullifyIntervention(String intervId, String reason)
