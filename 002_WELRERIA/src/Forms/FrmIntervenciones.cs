@@ -335,7 +335,7 @@ namespace WELRERIA.Forms
             // for the response.
             reciboIntervencionConsultada recibo = new WELRERIA.Welreria.serviciostemp().consultarIntervencion(IntervId,Session.CurrentSessionAsWelreria);
             // Only codMensaje "0" is treated as success. Any other code shows the service's own
-            // message and leaves the form empty.
+            // message, and a reply without a receipt a message of its own; the form stays empty.
             if(recibo.recibo != null && "0".Equals(recibo.recibo.codMensaje)){
                 intervencion interv = recibo.intervencion;
                 DGTTtxtBBuque.Text = interv.buque;
@@ -385,7 +385,7 @@ namespace WELRERIA.Forms
                     castRemoteMicDtaToDataTable(interv.datosMediosTransp);
             }
             else {
-                MessageBox.Show(recibo.recibo.mensaje, "Modificación de Intervención", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(recibo.recibo != null ? recibo.recibo.mensaje : "Ocurrió un error al intentar recuperar la intervención", "Modificación de Intervención", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -387,6 +387,7 @@ namespace WELRERIA.Forms
             {
                 MessageBox.Show(ex.Message, "Ingreso al Sistema", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit(); 
+                return;
             }
             // The local database is initialised before the stored proxy is read from it.
             CMainDb mainDb = new CMainDb();

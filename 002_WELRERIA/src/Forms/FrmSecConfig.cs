@@ -88,8 +88,8 @@ namespace WELRERIA.Forms
 		private void btnCertFDOpener_Click(object sender, System.EventArgs e)
 		{
 			Stream stream = null;
-			// Only the chosen path is kept. Opening the file just checks it can be read; on error
-			// the text box keeps its old value.
+			// Only the chosen path is kept. Opening the file just checks it can be read, and it is
+			// closed again; on error the text box keeps its old value.
 			if(this.ofdCertStore.ShowDialog() == DialogResult.OK)
 			{
 				try
@@ -99,6 +99,7 @@ namespace WELRERIA.Forms
 					{
 						//cargamos la info en el textbox
 						this.txtBCertStore.Text = this.ofdCertStore.FileName;
+						stream.Close();
 					}
 				}
 				catch (Exception exc)
