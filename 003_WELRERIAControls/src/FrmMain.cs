@@ -106,9 +106,9 @@ namespace WELRERIA.Controls
                             #region ComboBox, TextBox
                             if (c.GetType().GetProperty("SelectedIndex") != null)
                             {
-                                PropertyInfo prop = c.GetType().GetProperty("SelectedIndex");
+                                PropertyInfo propSelectedIndex = c.GetType().GetProperty("SelectedIndex");
 
-                                if (prop.GetValue(c, null).Equals(-1))
+                                if (propSelectedIndex.GetValue(c, null).Equals(-1))
                                 {
                                     // Invalid items will turn Visible The Error Provider
                                     this.IsValid = false;
@@ -126,11 +126,11 @@ namespace WELRERIA.Controls
                             // The Text check runs only when the SelectedIndex check passed
                             // or does not apply, so a combo with typed text but no selected
                             // item stays marked.
-                            PropertyInfo prop1 = c.GetType().GetProperty("Text");
+                            PropertyInfo propText = c.GetType().GetProperty("Text");
 
                             // Only an exactly empty string counts as missing, so whitespace
                             // passes.
-                            if (prop1.GetValue(c, null).Equals(""))
+                            if (propText.GetValue(c, null).Equals(""))
                             {
                                 // Invalid items will turn Visible The Error Provider
                                 this.IsValid = false;
@@ -189,7 +189,7 @@ namespace WELRERIA.Controls
 
         #region Events
         
-        private void FrmABMForm_KeyPress(object sender, KeyPressEventArgs e)
+        private void FrmMain_KeyPress(object sender, KeyPressEventArgs e)
         {
             if(e.KeyChar == (char)Keys.Enter)
             {
