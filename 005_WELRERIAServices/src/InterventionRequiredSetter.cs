@@ -12,7 +12,7 @@ namespace WELRERIA.Services
     /// </summary>
     public class InterventionRequiredSetter
     {
-        private string _transportation;
+        private string _codigoEnlace;
 
         public InterventionRequiredSetter(string userType, string transportation)
         {            
@@ -22,19 +22,19 @@ namespace WELRERIA.Services
             switch (transportation)
             {
                 case "1": 
-                    _transportation = userType + "MP";
+                    _codigoEnlace = userType + "MP";
                     break;
                 case "2":
-                    _transportation = userType + "MA";
+                    _codigoEnlace = userType + "MA";
                     break;
                 case "3":
-                    _transportation = userType + "MF";
+                    _codigoEnlace = userType + "MF";
                     break;
                 case "4":
-                    _transportation = userType + "MT";
+                    _codigoEnlace = userType + "MT";
                     break;
                 case "8":
-                    _transportation = userType + "MQ";
+                    _codigoEnlace = userType + "MQ";
                     break;
             }
         }
@@ -65,7 +65,7 @@ namespace WELRERIA.Services
                         // the tab, one store query per control.
                         if ("tPDatosDeContenedores".Equals(c.Parent.Name))
                         {
-                            CAtributo a = new CAtributoDb().GetById("CONTENEDORES", "INTERVENCION", _transportation);
+                            CAtributo a = new CAtributoDb().GetById("CONTENEDORES", "INTERVENCION", _codigoEnlace);
                             if (a != null)
                             {
                                 // A tab-level PROH disables every control on the tab, and
@@ -80,7 +80,7 @@ namespace WELRERIA.Services
                                     // characters throws outside the try.
                                     if(c.Name.Contains("CONtxtB"))
                                     {
-                                        a = new CAtributoDb().GetById(c.Name.Substring(7).ToUpper(), "CONTENEDORES", _transportation);
+                                        a = new CAtributoDb().GetById(c.Name.Substring(7).ToUpper(), "CONTENEDORES", _codigoEnlace);
                                         // When no field attribute is stored, the result is null.
                                         // The NullReferenceException is swallowed and the control
                                         // keeps its current state.
@@ -111,7 +111,7 @@ namespace WELRERIA.Services
                         }
                         else if ("tPDatosDeLineaMercaderia".Equals(c.Parent.Name))
                         {
-                            CAtributo a = new CAtributoDb().GetById("LINEAS", "INTERVENCION", _transportation);
+                            CAtributo a = new CAtributoDb().GetById("LINEAS", "INTERVENCION", _codigoEnlace);
                             if (a != null)
                             {
                                 if ("PROH".Equals(a.Descripcion))
@@ -124,9 +124,9 @@ namespace WELRERIA.Services
                                     if (c.Name.Contains("LMtxtB") || c.Name.Contains("LMcb"))
                                     {
                                         if (c.Name.Contains("LMtxtB"))
-                                            a = new CAtributoDb().GetById(c.Name.Substring(6).ToUpper(), "LINEAS", _transportation);
+                                            a = new CAtributoDb().GetById(c.Name.Substring(6).ToUpper(), "LINEAS", _codigoEnlace);
                                         else
-                                            a = new CAtributoDb().GetById(c.Name.Substring(4).ToUpper(), "LINEAS", _transportation);
+                                            a = new CAtributoDb().GetById(c.Name.Substring(4).ToUpper(), "LINEAS", _codigoEnlace);
                                         try
                                         {
                                             SetValues(c, a.Descripcion);
@@ -153,7 +153,7 @@ namespace WELRERIA.Services
                         }
                         else if ("tPDatosDeFactura".Equals(c.Parent.Name))
                         {
-                            CAtributo a = new CAtributoDb().GetById("FACTURAS", "INTERVENCION", _transportation);
+                            CAtributo a = new CAtributoDb().GetById("FACTURAS", "INTERVENCION", _codigoEnlace);
                             if (a != null)
                             {
                                 if ("PROH".Equals(a.Descripcion))
@@ -165,9 +165,9 @@ namespace WELRERIA.Services
                                     if (c.Name.Contains("FactxtB")||c.Name.Contains("Faccb"))
                                     {
                                         if (c.Name.Contains("FactxtB"))
-                                            a = new CAtributoDb().GetById(c.Name.Substring(7).ToUpper(), "FACTURAS", _transportation);
+                                            a = new CAtributoDb().GetById(c.Name.Substring(7).ToUpper(), "FACTURAS", _codigoEnlace);
                                         else
-                                            a = new CAtributoDb().GetById(c.Name.Substring(5).ToUpper(), "FACTURAS", _transportation);
+                                            a = new CAtributoDb().GetById(c.Name.Substring(5).ToUpper(), "FACTURAS", _codigoEnlace);
                                         try
                                         {
                                         SetValues(c, a.Descripcion);
@@ -194,7 +194,7 @@ namespace WELRERIA.Services
                         }
                         else if ("tPDatosMediosTransp".Equals(c.Parent.Name))
                         {
-                            CAtributo a = new CAtributoDb().GetById("DATOSMEDIOSTRANSP", "INTERVENCION", _transportation);
+                            CAtributo a = new CAtributoDb().GetById("DATOSMEDIOSTRANSP", "INTERVENCION", _codigoEnlace);
                             if (a != null)
                             {
                                 if ("PROH".Equals(a.Descripcion))
@@ -204,9 +204,9 @@ namespace WELRERIA.Services
                                     if (c.Name.Contains("MTtxtB") || c.Name.Contains("MTcb"))
                                     {
                                         if (c.Name.Contains("MTtxtB"))
-                                            a = new CAtributoDb().GetById(c.Name.Substring(6).ToUpper(), "DATOSMEDIOSTRANSP", _transportation);
+                                            a = new CAtributoDb().GetById(c.Name.Substring(6).ToUpper(), "DATOSMEDIOSTRANSP", _codigoEnlace);
                                         else
-                                            a = new CAtributoDb().GetById(c.Name.Substring(4).ToUpper(), "DATOSMEDIOSTRANSP", _transportation);
+                                            a = new CAtributoDb().GetById(c.Name.Substring(4).ToUpper(), "DATOSMEDIOSTRANSP", _codigoEnlace);
                                         try
                                         {
                                             SetValues(c, a.Descripcion);
@@ -252,7 +252,7 @@ namespace WELRERIA.Services
                             // prefix, combos drop 6 and buttons drop 7.
                             if (c.GetType().Name.Equals("CheckBox")||c.GetType().Name.Equals("TextBox"))
                             {
-                                a = new CAtributoDb().GetById(c.Name.Substring(8).ToUpper(), "INTERVENCION", _transportation);
+                                a = new CAtributoDb().GetById(c.Name.Substring(8).ToUpper(), "INTERVENCION", _codigoEnlace);
                                 try
                                 {
                                     SetValues(c, a.Descripcion);
@@ -264,7 +264,7 @@ namespace WELRERIA.Services
                             }
                             else if (c.GetType().Name.Equals("ComboBox"))
                             {
-                                a = new CAtributoDb().GetById(c.Name.Substring(6).ToUpper(), "INTERVENCION", _transportation);
+                                a = new CAtributoDb().GetById(c.Name.Substring(6).ToUpper(), "INTERVENCION", _codigoEnlace);
                                 try
                                 {
                                     SetValues(c, a.Descripcion);
@@ -280,7 +280,7 @@ namespace WELRERIA.Services
                             }
                             else if (c.GetType().Name.Equals("Button"))
                             {
-                                a = new CAtributoDb().GetById(c.Name.Substring(7).ToUpper(), "INTERVENCION", _transportation);
+                                a = new CAtributoDb().GetById(c.Name.Substring(7).ToUpper(), "INTERVENCION", _codigoEnlace);
                                 try
                                 {
                                     SetValues(c, a.Descripcion);
@@ -325,14 +325,14 @@ namespace WELRERIA.Services
             // Reflection lets any control type be handled. Required is set only on controls that
             // expose that property, while Enabled exists on every Control.
             PropertyInfo propertyInfoRequired = c.GetType().GetProperty("Required");
-            PropertyInfo propertyInfoReadOnly = c.GetType().GetProperty("Enabled");
+            PropertyInfo propertyInfoEnabled = c.GetType().GetProperty("Enabled");
             if(propertyInfoRequired != null)
             {
                 propertyInfoRequired.SetValue(c, IsRequired(value), null);
             }
-            if (propertyInfoReadOnly != null)
+            if (propertyInfoEnabled != null)
             {
-                propertyInfoReadOnly.SetValue(c, IsEnabled(value), null);
+                propertyInfoEnabled.SetValue(c, IsEnabled(value), null);
             }
         }
 
