@@ -217,7 +217,7 @@ namespace wsaaclient
                 doc.SelectSingleNode("//expirationTime").InnerText = _expirationTime.ToString("s") + _expirationTime.ToString("zzz");
                 doc.SelectSingleNode("//service").InnerText = _serviceName;
 
-                System.Console.WriteLine(doc.InnerXml.ToString());
+                System.Console.WriteLine(doc.InnerXml);
                 // serialize the xml node (text format)
                 Encoding encoding = Encoding.UTF8;
                 // These bytes are what gets signed, so the XML must not be changed after this
@@ -271,8 +271,7 @@ namespace wsaaclient
             {
                 // The file must hold the private key as well, since the same certificate is used
                 // to sign; _certificateKey is its password.
-                X509Certificate2 cert = new X509Certificate2(path, _certificateKey);
-                return cert;
+                return new X509Certificate2(path, _certificateKey);
             }
             catch (Exception e)
             {
