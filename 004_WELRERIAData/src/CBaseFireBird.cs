@@ -68,7 +68,7 @@ namespace WELRERIA.Data
             }
         }
 
-        protected bool IsExistSequence(String pTable)
+        protected bool IsExistSequence(String pSequence)
         {
             DataTable aDt = null;
             try
@@ -76,7 +76,7 @@ namespace WELRERIA.Data
                 aDt = Base.Sequence;
                 // The generator name is matched exactly, so callers pass the full name (for
                 // example "S_EMBALAJE"), not the table name.
-                DataRow[] aRw = aDt.Select(String.Format("GENERATOR_NAME = '{0}'", pTable));
+                DataRow[] aRw = aDt.Select(String.Format("GENERATOR_NAME = '{0}'", pSequence));
                 return aRw.Length > 0;
             }
             catch (Exception aEx)
@@ -145,8 +145,7 @@ namespace WELRERIA.Data
                 // Increments the generator by 1 and returns the new value. A generator at 0 yields
                 // 1 first.
                 aCmd = Base.GetCommand(String.Format("SELECT GEN_ID({0}, 1) FROM RDB$DATABASE", pSequence));
-                int ret = Convert.ToInt32(aCmd.ExecuteScalar());
-                return ret;
+                return Convert.ToInt32(aCmd.ExecuteScalar());
             }
             catch (Exception aEx)
             {

@@ -86,7 +86,7 @@ namespace WELRERIA.Data
 			{
 				Close();
 			}
-		} // CContenedorDb.Delete#pId
+		}
 
 		/// <summary>
 		/// Removes every container of one intervention. When nothing matches, no row is deleted and

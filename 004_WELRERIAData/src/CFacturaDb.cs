@@ -172,7 +172,7 @@ namespace WELRERIA.Data
 				this.Cols.Clear();
 				this.Cols.Add("ID", new CColBase("@ID", FbDbType.Integer, pId));
 
-				dr = (FbDataReader) this.ExecDR(sbSql.ToString());
+				dr = this.ExecDR(sbSql.ToString());
 
 				if (dr.Read()) 
 				{
@@ -218,7 +218,7 @@ namespace WELRERIA.Data
 				// this select.
 				this.Cols.Clear();
 
-				dr = (FbDataReader) this.ExecDR(sbSql.ToString());
+				dr = this.ExecDR(sbSql.ToString());
 				while(dr.Read()) 
 				{
 					oObj = new CFactura();
@@ -265,7 +265,7 @@ namespace WELRERIA.Data
 				this.Cols.Clear();
 				this.Cols.Add("ID_INTERVENCION", new CColBase("@ID_INTERVENCION", FbDbType.Integer, pIntervId));
 
-				dr = (FbDataReader) this.ExecDR(sbSql.ToString());
+				dr = this.ExecDR(sbSql.ToString());
 				while(dr.Read()) 
 				{
 					oObj = new CFactura();

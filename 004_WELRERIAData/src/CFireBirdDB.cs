@@ -94,11 +94,11 @@ namespace WELRERIA.Data
 		{
 			get
 			{
-				string strDataSegmentPath = 	ConfigurationManager.AppSettings["PathDB"];
+				string strPathDB = 	ConfigurationManager.AppSettings["PathDB"];
  				// Without a PathDB setting the file is looked for in the current directory. PathDB
  				// = C:\Data gives C:\Data\WelreriaDB.fdb.
- 				if (strDataSegmentPath == null) strDataSegmentPath = System.Environment.CurrentDirectory;
-				return strDataSegmentPath;
+ 				if (strPathDB == null) strPathDB = System.Environment.CurrentDirectory;
+				return strPathDB;
 			}
 		}
 
@@ -252,8 +252,7 @@ namespace WELRERIA.Data
 		{
 			// The command joins the open transaction. Transaction is null when WithTransaction was
 			// false at Open.
-			FbCommand command=new FbCommand(pCommand, Connection, Transaction);
-			return command;
+			return new FbCommand(pCommand, Connection, Transaction);
 		}
 		#endregion
 	}

@@ -117,9 +117,9 @@ namespace WELRERIA.Data
       foreach (CFactura invoice in invoices) InsertInvoice(invoice, intervId);
     }
 
-    private void InsertMicDtas(CMicDta.MicDtaCollection micDta, int intervId)
+    private void InsertMicDtas(CMicDta.MicDtaCollection micDtas, int intervId)
     {
-      foreach (CMicDta micdta in micDta) InsertMicDta(micdta, intervId);
+      foreach (CMicDta micdta in micDtas) InsertMicDta(micdta, intervId);
     }
     /// <summary>
     /// Inserta un Contenedor para una determinada Intervención de Libre Plática

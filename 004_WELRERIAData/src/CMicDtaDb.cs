@@ -176,7 +176,7 @@ namespace WELRERIA.Data
 				this.Cols.Clear();
 				this.Cols.Add("ID", new CColBase("@ID", FbDbType.Integer, pId));
 
-				dr = (FbDataReader) this.ExecDR(sbSql.ToString());
+				dr = this.ExecDR(sbSql.ToString());
 
 				if (dr.Read()) 
 				{
@@ -222,7 +222,7 @@ namespace WELRERIA.Data
 				// Emptied so that no parameter from an earlier call is sent with this select.
 				this.Cols.Clear();
 
-				dr = (FbDataReader) this.ExecDR(sbSql.ToString());
+				dr = this.ExecDR(sbSql.ToString());
 				while(dr.Read()) 
 				{
 					oObj = new CMicDta();
@@ -270,7 +270,7 @@ namespace WELRERIA.Data
 				this.Cols.Clear();
 				this.Cols.Add("ID_INTERVENCION", new CColBase("@ID_INTERVENCION", FbDbType.Integer, pIntervId));
 
-				dr = (FbDataReader) this.ExecDR(sbSql.ToString());
+				dr = this.ExecDR(sbSql.ToString());
 				while(dr.Read()) 
 				{
 					oObj = new CMicDta();

@@ -15,7 +15,7 @@ namespace WELRERIA.Data {
         }
         #endregion Constructors
 
-        #region Metthods
+        #region Methods
         /// <summary>
         /// Adds one port and returns its code. A code already in the table is rejected by the
         /// primary key, and the error reaches the caller.
@@ -82,7 +82,7 @@ namespace WELRERIA.Data {
             try {
                 Open();
 
-                StringBuilder str = new StringBuilder(); ;
+                StringBuilder str = new StringBuilder();
                 str.AppendFormat( "SELECT * FROM {0}", Name );
                 str.Append( " WHERE CODIGO = @CODIGO " );
 
@@ -118,7 +118,7 @@ namespace WELRERIA.Data {
             try {
                 Open();
 
-                StringBuilder str = new StringBuilder(); ;
+                StringBuilder str = new StringBuilder();
                 str.AppendFormat( "SELECT * FROM {0}", Name );
                 str.Append( " WHERE DESCRIPCION = @DESCRIPCION " );
 
@@ -152,7 +152,7 @@ namespace WELRERIA.Data {
             try {
                 Open();
 
-                StringBuilder str = new StringBuilder(); ;
+                StringBuilder str = new StringBuilder();
                 str.AppendFormat( "SELECT * FROM {0}", Name );
                 Cols.Clear();
 
