@@ -17,7 +17,7 @@ namespace WELRERIA.Forms
         /// i0 and sb0 count and list the sent records, and i1 and sb1 count and list the failure
         /// messages. They are public and survive between runs until clearVars.
         /// </summary>
-        private int highestPercentageReached = 0;
+        private int selectedRowCount = 0;
         public int i0 = 0;
         public int i1 = 0;
         public ArrayList sb0 = new ArrayList();
@@ -166,9 +166,8 @@ namespace WELRERIA.Forms
                 checkEnabled(false);
                 progressBar1.Visible = true;
                 CIbtnCancelar.Enabled = true;
-                // This is reset before each run, and sendInterventions then overwrites it with the
-                // selected-row count.
-                highestPercentageReached = 0;
+                // This is reset before each run, and sendInterventions then sets it.
+                selectedRowCount = 0;
                 backgroundWorker1.RunWorkerAsync(this);
             }
             catch (SoapException se)
@@ -205,10 +204,9 @@ namespace WELRERIA.Forms
                     return false;
                 }
 
-                // highestPercentageReached holds the selected-row count from here on and is the
-                // progress divisor. It is never zero here, because an empty selection has already
+                // The selected-row count is the progress divisor from here on. It is never zero here, because an empty selection has already
                 // returned.
-                highestPercentageReached = selRows.Count;
+                selectedRowCount = selRows.Count;
                 int i = 0;
                 foreach (DataGridViewRow row in selRows)
                 {
@@ -308,7 +306,7 @@ namespace WELRERIA.Forms
                         // Progress is the share of selected rows walked so far, truncated. For
                         // example, 3 of 8 rows gives 300 / 8 = 37. i counts every selected row,
                         // including those in neither state, so skipped rows still move the bar.
-                        percPos = ((i * 100) / highestPercentageReached);
+                        percPos = ((i * 100) / selectedRowCount);
                         // Cancellation is checked only after an item has been sent and, on
                         // success, deleted locally. A cancel never interrupts a call in progress,
                         // and rows already sent stay deleted.
@@ -393,7 +391,7 @@ namespace WELRERIA.Forms
                             }
                         }
 
-                        percPos = ((i * 100) / highestPercentageReached);
+                        percPos = ((i * 100) / selectedRowCount);
                         if (worker.CancellationPending)
                         {
                             e.Cancel = true;

@@ -89,8 +89,7 @@ namespace WELRERIA.Forms
           {
             // Setting SelectedIndex to 0 on an empty list throws, so combos without items are left
             // alone.
-            if (((System.Windows.Forms.ComboBox)((WELRERIA.Controls.ComboBox)control)).Items.Count > 0)
-
+            if (((WELRERIA.Controls.ComboBox)control).Items.Count > 0)
               ((WELRERIA.Controls.ComboBox)control).SelectedIndex = 0;
           }
         }

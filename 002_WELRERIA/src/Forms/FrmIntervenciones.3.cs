@@ -135,7 +135,7 @@ namespace WELRERIA.Forms
             // next attempt.
             if (!ValidateLineData())
             {
-                MessageBox.Show(this.Messages.ToString(), "Datos Inválidos", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this.Messages, "Datos Inválidos", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Messages = null;
                 return false;
             }
@@ -362,7 +362,7 @@ namespace WELRERIA.Forms
         {
             if (!ValidateInvoiceData())
             {
-                MessageBox.Show(this.Messages.ToString(), "Datos Inválidos", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this.Messages, "Datos Inválidos", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Messages = null;
                 return false;
             }
@@ -480,7 +480,7 @@ namespace WELRERIA.Forms
         {
             if (!ValidateMicDtaData())
             {
-                MessageBox.Show(this.Messages.ToString(), "Datos Inválidos", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this.Messages, "Datos Inválidos", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Messages = null;
                 return false;
             }

@@ -658,7 +658,7 @@ namespace WELRERIA.Forms
             // trimming. For example, " AB123456 " passes.
             if (DGTTcbMedioTransp.SelectedValue != null && DGTTcbMedioTransp.SelectedValue.ToString().Equals("2"))
             {
-                if (!(DGTTtxtBNroConocimiento.Text.Trim().Length >= 8 && DGTTtxtBNroConocimiento.Text.Trim().Length <= 8))
+                if (DGTTtxtBNroConocimiento.Text.Trim().Length != 8)
                     result.Append("La longitud de " + DGTTlbNumero.Text + " debe ser de 8 caracteres\n");
             }
             // This check applies to every transport mode, after the length rule.

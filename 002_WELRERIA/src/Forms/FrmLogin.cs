@@ -272,11 +272,7 @@ namespace WELRERIA.Forms
             progressBar1.Value = e.ProgressPercentage;
         }
 
-        /// <summary>
-        /// The designer wires this handler to btnSalir and quits the application. The Cancelar
-        /// button uses button1_Click instead.
-        /// </summary>
-        private void btnCancelar_Click(object sender, EventArgs e)
+        private void btnSalir_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
@@ -368,7 +364,7 @@ namespace WELRERIA.Forms
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnCancelar_Click(object sender, EventArgs e)
         {
             // CancelAsync only raises CancellationPending. connect sees it at its next checkpoint,
             // so a service call or table load already running finishes first.
@@ -447,7 +443,6 @@ namespace WELRERIA.Forms
                 btnConfig.Location = new System.Drawing.Point(36, 203);
                 btnProxy.Location = new System.Drawing.Point(200, 203);
                 btnSalir.Location = new System.Drawing.Point(289, 203);
-                grbProxy.Visible = false;
                 btnProxy.Text = "Proxy >>";
             }
             // The proxy fields follow the checkbox, not the panel, so they stay disabled while the

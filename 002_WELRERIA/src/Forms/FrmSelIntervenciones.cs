@@ -137,9 +137,9 @@ namespace WELRERIA.Forms
                 foreach (intervencionID interv in reciboInterv.intervenciones ?? new intervencionID[0])
                     addRemoteInterventionToDataTable(interv);
             }
-            catch (SoapException exRktSoap)
+            catch (SoapException exSoap)
             {
-                if (showMsg) MessageBox.Show(exRktSoap.Message, "Consulta de Intervenciones", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (showMsg) MessageBox.Show(exSoap.Message, "Consulta de Intervenciones", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             catch (Exception)
@@ -319,9 +319,9 @@ namespace WELRERIA.Forms
                     return;
                 }   
             }
-            catch (SoapException exRktSoap)
+            catch (SoapException exSoap)
             {
-                MessageBox.Show(exRktSoap.Message, "Anulación de Intervenciones", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(exSoap.Message, "Anulación de Intervenciones", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             catch (Exception)
@@ -432,9 +432,9 @@ namespace WELRERIA.Forms
                     return;
                 }
             }
-            catch (SoapException exRktSoap)
+            catch (SoapException exSoap)
             {
-                MessageBox.Show(exRktSoap.Message, "Aprobación de Intervenciones", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(exSoap.Message, "Aprobación de Intervenciones", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             catch (Exception)
