@@ -204,8 +204,8 @@ namespace WELRERIA.Forms
                     return false;
                 }
 
-                // The selected-row count is the progress divisor from here on. It is never zero here, because an empty selection has already
-                // returned.
+                // The selected-row count is the progress divisor from here on. It is never zero
+                // here, because an empty selection has already returned.
                 selectedRowCount = selRows.Count;
                 int i = 0;
                 foreach (DataGridViewRow row in selRows)
